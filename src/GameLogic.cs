@@ -37,14 +37,14 @@ public class GameLogic : MonoBehaviour {
 	}
 
 	void SpawnFirstMonolith() {
-		GameObject monolith = Instantiate(firstMonolith, new Vector3(Random.Range(-40, 15), 10.0f, Random.Range(-40, 15)), Quaternion.identity) as GameObject;
+		Instantiate(firstMonolith, new Vector3(Random.Range(-40, 15), 10.0f, Random.Range(-40, 15)), Quaternion.identity);
 	}
 
 	void SpawnSecondMonolith() {
-		GameObject monolith = Instantiate(secondMonolith, new Vector3(Random.Range(-40, 40), 10.0f, Random.Range(0, 40)), Quaternion.identity) as GameObject;
+		Instantiate(secondMonolith, new Vector3(Random.Range(-40, 40), 10.0f, Random.Range(0, 40)), Quaternion.identity);
 	}
 
 	void SpawnThirdMonolith() {
-		GameObject monolith = Instantiate(thirdMonolith, new Vector3(Random.Range(0, 40), 10.0f, Random.Range(0, -40)), Quaternion.identity) as GameObject;
+		Instantiate(thirdMonolith, new Vector3(Random.Range(0, 40), 10.0f, Random.Range(0, -40)), Quaternion.identity);
 	}
 }

@@ -27,7 +27,7 @@ public class Monolith : MonoBehaviour {
 			if (Input.GetMouseButtonDown (0) && !spawned) {
 				Debug.Log ("ouch");
 				for (int i = 0; i <= numSpawns;i++) {
-					GameObject newCreature = Instantiate(creatura, new Vector3 (Random.Range(-40,40), 1, Random.Range(-40,40)), Quaternion.identity) as GameObject;
+					Instantiate(creatura, new Vector3 (Random.Range(-40,40), 1, Random.Range(-40,40)), Quaternion.identity);
 				}
 				spawned = true;
 
